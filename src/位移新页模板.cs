@@ -27,7 +27,7 @@ namespace 变形处理_New_
             // The title spans columns 0-9, the same ten columns used by the first column pair and
             // the four point pairs below.
             x.fpS.ActiveSheet.AddSpanCell(0, 0, 1, 10);
-            x.fpS.ActiveSheet.Cells[0, 0].Value = "监测点位移观测数据统计表";
+            x.fpS.ActiveSheet.Cells[0, 0].Value = titemTitle.Text;
             x.fpS.ActiveSheet.Cells[0, 0].HorizontalAlignment = CellHorizontalAlignment.Center;
             x.fpS.ActiveSheet.Cells[0, 0].VerticalAlignment = CellVerticalAlignment.Center;
             x.fpS.ActiveSheet.Rows[0].Height = 25;
