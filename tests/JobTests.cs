@@ -31,16 +31,18 @@ namespace DeformationSurvey.Tests
         static void RunProgram(Action<mainFrm> steps)
         {
             failure = null;
+            bool ran = false;
             var done = new ManualResetEventSlim();
             work.Add(() =>
             {
-                WhenOpen(f => f is mainFrm, form => steps((mainFrm)form));
+                WhenOpen(f => f is mainFrm, form => { steps((mainFrm)form); ran = true; });
                 try { typeof(mainFrm).Assembly.EntryPoint.Invoke(null, null); }
                 catch (TargetInvocationException e) { failure = failure ?? e.InnerException; }
                 done.Set();
             });
             Assert.True(done.Wait(TimeSpan.FromMinutes(1)), "the program did not close");
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(ran, "the main window ran until its steps were done");
         }
 
         /// <summary>
