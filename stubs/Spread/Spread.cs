@@ -279,8 +279,9 @@ namespace FarPoint.Win.Spread
                 for (int c = 0; c + 1 < left.Length; c++)
                 {
                     Rectangle span = SpanAt(r, c);
+                    if (span.X != c || span.Y != r) continue;
                     RectangleF cell = CellBounds(span, left, top);
-                    if (span.X != c || span.Y != r || !cell.IntersectsWith(clip)) continue;
+                    if (!cell.IntersectsWith(clip)) continue;
                     g.DrawRectangle(Pens.LightGray, cell.X, cell.Y, cell.Width, cell.Height);
                     Cell data = sheet.Cells[r, c];
                     if (data.Value == null) continue;
