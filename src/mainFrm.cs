@@ -405,6 +405,7 @@ namespace 变形处理_New_
             位移新页模板 f = new 位移新页模板();
             this.AddOwnedForm(f);
             f.ShowDialog();
+            f.Dispose();
         }
     }
 }

@@ -24,9 +24,11 @@ namespace 变形处理_New_
             mainFrm x = (mainFrm)this.Owner;
             x.fpS.ActiveSheet.Columns[0].Width = (float)35;
 
-            // The title spans columns 0-9, the same ten columns used by the first column pair and
-            // the four point pairs below.
-            x.fpS.ActiveSheet.AddSpanCell(0, 0, 1, 10);
+            // The range box names the last column (D-Z). The title spans column 0 to it, the same
+            // columns used by the first column pair and the point pairs below that fit in it.
+            int last = cbRegion.Text[0] - 'A';
+            int points = (last - 1) / 2;
+            x.fpS.ActiveSheet.AddSpanCell(0, 0, 1, last + 1);
             x.fpS.ActiveSheet.Cells[0, 0].Value = titemTitle.Text;
             x.fpS.ActiveSheet.Cells[0, 0].HorizontalAlignment = CellHorizontalAlignment.Center;
             x.fpS.ActiveSheet.Cells[0, 0].VerticalAlignment = CellVerticalAlignment.Center;
@@ -42,9 +44,9 @@ namespace 变形处理_New_
             f1 = new Font(this.Font.FontFamily, (float)12);
             Font f2 = new Font(this.Font.FontFamily, (float)10);
             x.fpS.ActiveSheet.Rows[1, 1].Font = f1;
-            for (int i = 1; i <= 4; i++)
+            for (int i = 1; i <= points; i++)
             {
-                // Point i takes columns 2i and 2i+1. For i = 1..4 that gives columns 2-9.
+                // Point i takes columns 2i and 2i+1. For the default J that gives columns 2-9.
                 x.fpS.ActiveSheet.AddSpanCell(1, 2*i, 1, 2);
                 // The point-number cells are left blank to be filled in on the sheet.
                 x.fpS.ActiveSheet.Cells[1, 2*i].Value = "";
@@ -68,7 +70,7 @@ namespace 变形处理_New_
             x.fpS.ActiveSheet.Rows[2, 2].Font = f2;
 
             // Even columns hold the X headings and the odd column next to each holds Y.
-            for (int i = 2; i <= 8; i += 2)
+            for (int i = 2; i <= 2 * points; i += 2)
             {
                 x.fpS.ActiveSheet.Cells[2, i].Value = "X";
                 x.fpS.ActiveSheet.Cells[3, i].Value = "△X";
@@ -78,8 +80,8 @@ namespace 变形处理_New_
                 x.fpS.ActiveSheet.Cells[4, i+1].Value = "Σ△Y";
 
             }
-            x.fpS.ActiveSheet.Cells[2, 2, 4, 10].HorizontalAlignment = CellHorizontalAlignment.Center;
-            x.fpS.ActiveSheet.Cells[2, 2, 4, 10].VerticalAlignment = CellVerticalAlignment.Center;
+            x.fpS.ActiveSheet.Cells[2, 2, 4, last].HorizontalAlignment = CellHorizontalAlignment.Center;
+            x.fpS.ActiveSheet.Cells[2, 2, 4, last].VerticalAlignment = CellVerticalAlignment.Center;
         }
 
         private void 位移新页模板_Load(object sender, EventArgs e)

@@ -180,21 +180,27 @@ namespace DeformationSurvey.Tests
         [Fact]
         public void WizardWritesHeaderWithTypedTitle()
         {
-            bool answered = false;
             RunProgram(form =>
             {
-                Item(form, "位移数据处理(&M)").PerformClick();
-                WhenOpen(f => f is 位移新页模板, dialog =>
+                // Opens the wizard, picks the range where one is given, and makes the header.
+                Action<string> makeHeader = range =>
                 {
-                    Assert.Same(form, dialog.Owner);
-                    Assert.True(dialog.Modal);
-                    Find<TextBox>(dialog, "titemTitle").Text = "某楼位移观测表";
-                    Find<Button>(dialog, "bnMake").PerformClick();
-                    Find<Button>(dialog, "bnExit").PerformClick();
-                    answered = true;
-                });
-                Item(form, "表格向导").PerformClick();
-                Assert.True(answered);
+                    bool answered = false;
+                    WhenOpen(f => f is 位移新页模板, dialog =>
+                    {
+                        Assert.Same(form, dialog.Owner);
+                        Assert.True(dialog.Modal);
+                        if (range != null) Find<ComboBox>(dialog, "cbRegion").SelectedItem = range;
+                        Find<TextBox>(dialog, "titemTitle").Text = "某楼位移观测表";
+                        Find<Button>(dialog, "bnMake").PerformClick();
+                        Find<Button>(dialog, "bnExit").PerformClick();
+                        answered = true;
+                    });
+                    Item(form, "表格向导").PerformClick();
+                    Assert.True(answered);
+                };
+                Item(form, "位移数据处理(&M)").PerformClick();
+                makeHeader(null);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is 位移新页模板);
 
                 SheetView sheet = form.fpS.ActiveSheet;
@@ -218,6 +224,12 @@ namespace DeformationSurvey.Tests
                 Assert.Equal("P1", sheet.Cells[1, 2].Value);
                 // 日期 spans B3:B5.
                 Assert.Equal("日期", TypeInto(form.fpS, 40 + 35 + 10, 20 + 25 + 20 * 3 + 10, "日期"));
+
+                // Range L gives a fifth point in K and L, and the title spans A1:L1.
+                makeHeader("L");
+                Assert.Equal(new object[] { "", "X", "Y" }, new[] { sheet.Cells[1, 10], sheet.Cells[2, 10], sheet.Cells[2, 11] }.Select(c => c.Value));
+                Assert.Null(sheet.Cells[2, 12].Value);
+                Assert.Equal("某楼位移观测表", TypeInto(form.fpS, 40 + 35 + 64 * 10 + 10, 30, "某楼位移观测表"));
             });
         }
     }
