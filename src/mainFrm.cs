@@ -1,6 +1,4 @@
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
-using DevComponents.Editors.IntegerInput;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

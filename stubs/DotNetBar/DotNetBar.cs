@@ -8,10 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-// mainFrm.cs has using lines for these two and uses nothing from them.
-namespace DevComponents.Editors { class Unused { } }
-namespace DevComponents.Editors.IntegerInput { class Unused { } }
-
 namespace DevComponents.DotNetBar
 {
     public enum eDotNetBarStyle { Office2000, Office2007 }
