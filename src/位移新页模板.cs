@@ -22,7 +22,7 @@ namespace 变形处理_New_
             // The dialog must be shown with a mainFrm as its Owner. Otherwise this cast throws, or
             // x is null and the next line fails.
             mainFrm x = (mainFrm)this.Owner;
-            x.fpS.ActiveSheet.Columns[0].Width = (float)35;
+            x.fpS.ActiveSheet.Columns[0].Width = 35;
 
             // The range box names the last column (D-Z). The title spans column 0 to it, the same
             // columns used by the first column pair and the point pairs below that fit in it.
@@ -33,7 +33,7 @@ namespace 变形处理_New_
             x.fpS.ActiveSheet.Cells[0, 0].HorizontalAlignment = CellHorizontalAlignment.Center;
             x.fpS.ActiveSheet.Cells[0, 0].VerticalAlignment = CellVerticalAlignment.Center;
             x.fpS.ActiveSheet.Rows[0].Height = 25;
-            Font f1 = new Font(this.Font.FontFamily, (float)16);
+            Font f1 = new Font(this.Font.FontFamily, 16);
             x.fpS.ActiveSheet.Rows[0, 0].Font = f1;
 
             x.fpS.ActiveSheet.AddSpanCell(1, 0, 1, 2);
@@ -41,8 +41,8 @@ namespace 变形处理_New_
             x.fpS.ActiveSheet.Cells[1, 0].Value = "点号";
             x.fpS.ActiveSheet.Cells[1, 0].HorizontalAlignment = CellHorizontalAlignment.Center;
             x.fpS.ActiveSheet.Cells[1, 0].VerticalAlignment = CellVerticalAlignment.Center;
-            f1 = new Font(this.Font.FontFamily, (float)12);
-            Font f2 = new Font(this.Font.FontFamily, (float)10);
+            f1 = new Font(this.Font.FontFamily, 12);
+            Font f2 = new Font(this.Font.FontFamily, 10);
             x.fpS.ActiveSheet.Rows[1, 1].Font = f1;
             for (int i = 1; i <= points; i++)
             {
