@@ -14,13 +14,13 @@ using 变形处理_New_;
 
 namespace DeformationSurvey.Tests
 {
-    /// <summary>Each job of the program, driven through its window on one UI thread.</summary>
-    public class JobTests
+    /// <summary>What the program does, driven through its windows on one UI thread.</summary>
+    public class ProgramTests
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         static Exception failure;
 
-        static JobTests()
+        static ProgramTests()
         {
             var thread = new Thread(() => { foreach (Action action in work.GetConsumingEnumerable()) action(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
